@@ -153,7 +153,7 @@ namespace StringAbfrage
         /// Same as textBoxZahlen_KeyUp but with decimal.TryParse, which accepts a sign, separators
         /// and the decimal mark of the current culture.
         /// </summary>
-        private void textBox5_KeyUp(object sender, System.Windows.Input.KeyEventArgs e)
+        private void textBoxKommaWert_KeyUp(object sender, System.Windows.Input.KeyEventArgs e)
         {
             if (textBoxKommaWert.Text.Length > 0)
             {
